@@ -44,11 +44,11 @@ public class LevelFail : MonoBehaviour
 						// Cleared before use so the dialog opens only once per request.
 						LevelDilogBoxcome = false;
 						CurrentDistance.text = "" + Mathf.Round (Controller.ScoreCount);
-						// Distance is rounded, but the high score keeps the raw value: 123.6 shows
-						// 124, is stored as 123.6, is submitted as 124 and is shown as 123.
+						// The high score is stored and compared rounded like the distance: 123.6
+						// shows 124, is stored as 124, is submitted as 124 and is shown as 124.
 						PlayerPrefs.SetFloat ("Scoresave", Mathf.Round (Controller.ScoreCount));
-						if (PlayerPrefs.GetFloat ("HighScore") < Controller.ScoreCount) {
-								PlayerPrefs.SetFloat ("HighScore", Controller.ScoreCount);
+						if (PlayerPrefs.GetFloat ("HighScore") < Mathf.Round (Controller.ScoreCount)) {
+								PlayerPrefs.SetFloat ("HighScore", Mathf.Round (Controller.ScoreCount));
 								_GoogleService.SubmitScore ((int)Mathf.CeilToInt (PlayerPrefs.GetFloat ("HighScore")), "YOUR_LEADERBOARD_ID");
 						}
 						HighScore.text = " " + ((int)PlayerPrefs.GetFloat ("HighScore")).ToString ();
