@@ -132,6 +132,16 @@ public class DialogTests
 	}
 
 	[Fact]
+	public void PauseRetryAfterAPaidContinueStartsAFreshRun ()
+	{
+		Game.Play (Game.Running);
+		PlayerPrefs.SetInt ("TotalGameCoin", 400);
+		Game.Then ("hit Obstacle", "wait 2", "tap IsClick_LF_OnContinue", "wait 2", "tap IsCLickTapToStart", "wait 1", "tap IsClickOnPause", "wait 3", "tap IsClickPauseRetry", "wait 2");
+		Assert.Equal (0, Controller.ScoreCount);
+		Assert.Equal (0, Game.Find ("Player").transform.position.z);
+	}
+
+	[Fact]
 	public void PauseIsRefusedBeforeTheRunStarts ()
 	{
 		Game.Play ("tap IsClickOnPlay", "tap IsClickOnPause", "wait 3");
