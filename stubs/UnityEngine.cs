@@ -182,7 +182,7 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		public static float deltaTime, time;
+		public static float deltaTime;
 		public static float timeScale = 1;
 	}
 
@@ -366,7 +366,7 @@ namespace UnityEngine
 			pending = scene = null;
 			now = physicsTime = frame = 0;
 			Time.timeScale = 1;
-			Time.time = Time.deltaTime = 0;
+			Time.deltaTime = 0;
 			Physics.gravity = new Vector3 (0, -9.81f, 0);
 			PlayerPrefs.saved.Clear ();
 			GUI.lastLabel = null;
@@ -377,7 +377,7 @@ namespace UnityEngine
 
 		public static void AddScene (string name, Action build) => scenes.Add ((name, build));
 
-		public static string SceneName (int buildIndex) => scenes [buildIndex].name;
+		internal static string SceneName (int buildIndex) => scenes [buildIndex].name;
 
 		internal static void RequestLoad (string name) => pending = name;
 
@@ -407,7 +407,6 @@ namespace UnityEngine
 			input?.Invoke ();
 			Time.deltaTime = seconds * Time.timeScale;
 			now += Time.deltaTime;
-			Time.time = (float)now;
 			Each ("Update");
 			foreach (var r in routines.ToList ()) {
 				if (!Live (r.owner)) {
