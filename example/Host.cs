@@ -48,10 +48,14 @@ public static class Host
 			}
 			break;
 		case "wait":
-			for (int i = (int)Math.Round (float.Parse (arg) * 60); i > 0; i--) {
-				Frame ();
+			if (float.TryParse (arg, out float seconds)) {
+				for (int i = (int)Math.Round (seconds * 60); i > 0; i--) {
+					Frame ();
+				}
+				return;
 			}
-			return;
+			Console.WriteLine ("unknown wait " + arg);
+			break;
 		case "look":
 			Look ();
 			break;
