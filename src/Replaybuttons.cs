@@ -32,10 +32,9 @@ public class Replaybuttons : MonoBehaviour
 		/// </summary>
 		public void IsClickPauseRetry ()
 		{
-				if (UIManager.IsPauseClickOnOff) {
+				if (PauseDilogClose (2)) {
 						PlayerPrefs.SetInt ("Continue", 0);
 				}
-				PauseDilogClose (2);
 		}
 
 		public void IsClickPauseContinue ()
@@ -44,14 +43,17 @@ public class Replaybuttons : MonoBehaviour
 		}
 
 		/// <summary>
-		/// Accepted only once the dialog has opened; clearing the gate drops a second tap.
+		/// Accepted only once the dialog has opened; clearing the gate drops a second tap. Returns
+		/// whether the tap was accepted.
 		/// </summary>
-		void PauseDilogClose (int state)
+		bool PauseDilogClose (int state)
 		{
 				if (UIManager.IsPauseClickOnOff) {
 						UIManager.IsPauseClickOnOff = false;
 						UIManager.ButtonState_Check = state;
 						UIManager.IsPauseBackCall = true;
+						return true;
 				}
+				return false;
 		}
 }
