@@ -67,10 +67,8 @@ public static class Host
 		default:
 			if (contact == null) {
 				Console.WriteLine ("unknown command " + line);
+				break;
 			}
-			break;
-		}
-		if (contact != null) {
 			input = () => {
 				var player = Find ("Player");
 				var other = Find (arg);
@@ -80,6 +78,7 @@ public static class Host
 					Engine.Contact (player, other, contact);
 				}
 			};
+			break;
 		}
 		Frame (input);
 	}
