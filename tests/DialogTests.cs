@@ -6,7 +6,7 @@ public class DialogTests
 {
 	static string Fail (params string [] commands) => Game.Play (Game.Running.Concat (new [] { "hit Obstacle", "wait 2" }).Concat (commands).ToArray ());
 
-	static string Label (string name) => Game.Find (name).GetComponent<UILabel> ().text;
+	static string Label (string name) => Host.Find (name).GetComponent<UILabel> ().text;
 
 	[Theory]
 	[InlineData ("hit Obstacle")]
@@ -18,7 +18,7 @@ public class DialogTests
 		PlayerPrefs.SetInt ("TotalGameCoin", 250);
 		Controller.ScoreCount = 123.55f;
 		string printed = Game.Then (contact, "wait 2");
-		float z = Game.Find ("Player").transform.position.z;
+		float z = Host.Find ("Player").transform.position.z;
 		Assert.Equal ("1,1,1", Game.Scale ("LevelDilogBox"));
 		Assert.Equal ("124", Label ("CurrentDistance"));
 		Assert.Equal (" 124", Label ("HighScore"));
@@ -26,7 +26,7 @@ public class DialogTests
 		Assert.Equal (124f, PlayerPrefs.GetFloat ("HighScore"));
 		Assert.Equal (new [] { "[PlayGames] ReportScore 124 YOUR_LEADERBOARD_ID" }, Game.Lines (printed, "[PlayGames]"));
 		Game.Then ("wait 1");
-		Assert.Equal (z, Game.Find ("Player").transform.position.z);
+		Assert.Equal (z, Host.Find ("Player").transform.position.z);
 	}
 
 	[Fact]
@@ -83,7 +83,7 @@ public class DialogTests
 		Game.Then ("tap IsClick_LF_OnContinue", "wait 0.1");
 		Assert.Equal (50, PlayerPrefs.GetInt ("TotalGameCoin"));
 		Assert.Equal (distance, Controller.ScoreCount);
-		Assert.Contains (Game.Find ("Player").transform.position.z, new [] { 20f, 22f, 23f });
+		Assert.Contains (Host.Find ("Player").transform.position.z, new [] { 20f, 22f, 23f });
 	}
 
 	[Fact]
@@ -118,8 +118,8 @@ public class DialogTests
 	public void PauseFreezesThePlayerThenTimeAndItsButtonsAct (string button, string scene)
 	{
 		Game.Play (Game.Running.Concat (new [] { button, "tap IsClickOnPause", button, "wait 0.1" }).ToArray ());
-		Assert.True (Game.Find ("Player").GetComponent<Rigidbody> ().isKinematic);
-		Assert.False (Game.Find ("Player").GetComponent<Animator> ().enabled);
+		Assert.True (Host.Find ("Player").GetComponent<Rigidbody> ().isKinematic);
+		Assert.False (Host.Find ("Player").GetComponent<Animator> ().enabled);
 		Game.Then ("wait 3");
 		Assert.Equal (0, Time.timeScale);
 		Game.Then (button, "wait 2");
@@ -138,7 +138,7 @@ public class DialogTests
 		PlayerPrefs.SetInt ("TotalGameCoin", 400);
 		Game.Then ("hit Obstacle", "wait 2", "tap IsClick_LF_OnContinue", "wait 2", "tap IsCLickTapToStart", "wait 1", "tap IsClickOnPause", "wait 3", "tap IsClickPauseRetry", "wait 2");
 		Assert.Equal (0, Controller.ScoreCount);
-		Assert.Equal (0, Game.Find ("Player").transform.position.z);
+		Assert.Equal (0, Host.Find ("Player").transform.position.z);
 	}
 
 	[Fact]

@@ -32,9 +32,7 @@ public static class Game
 	/// <summary>The printed lines that start with the given text.</summary>
 	public static string [] Lines (string printed, string start) => Array.FindAll (printed.Split ('\n'), l => l.StartsWith (start));
 
-	public static string Scale (string name) => Find (name).transform.localScale.ToString ();
+	public static string Scale (string name) => Host.Find (name).transform.localScale.ToString ();
 
-	public static GameObject Find (string name) => Host.Find (name);
-
-	public static int Anim => Find ("Player").GetComponent<Animator> ().GetInteger ("LadyGaga");
+	public static int Anim => Host.Find ("Player").GetComponent<Animator> ().GetInteger ("LadyGaga");
 }

@@ -21,7 +21,7 @@ public class MainPageTests
 	{
 		Game.Play ("tap IsClickOnSetting", "wait 0.2", "tap IsClickCrossButton", "wait 1");
 		Assert.Equal ("1,1,1", Game.Scale ("SettingPage"));
-		Assert.True (Game.Find ("Transbackgrounds").GetComponent<UISprite> ().enabled);
+		Assert.True (Host.Find ("Transbackgrounds").GetComponent<UISprite> ().enabled);
 		Game.Then ("tap IsClickCrossButton", "wait 0.6");
 		Assert.Equal ("0,0,0", Game.Scale ("SettingPage"));
 		Game.Then ("tap IsClickOnPlay");
@@ -44,9 +44,9 @@ public class MainPageTests
 		Game.Play ("tap IsClickOnSetting", "wait 0.6", "tap IsSound_OnOff", "tap IsBackMusic_OnOff");
 		Assert.Equal (1, PlayerPrefs.GetInt ("MusicONOFF"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("BackgroundMusiconoff"));
-		Assert.True (Game.Find ("MainPage").GetComponent<AudioSource> ().mute);
+		Assert.True (Host.Find ("MainPage").GetComponent<AudioSource> ().mute);
 		Game.Then ("tap IsClickCrossButton", "wait 0.6", "tap IsClickOnPlay", "wait 0.1");
-		Assert.True (Game.Find ("Music").GetComponent<AudioSource> ().mute);
+		Assert.True (Host.Find ("Music").GetComponent<AudioSource> ().mute);
 	}
 
 	[Fact]
@@ -55,7 +55,7 @@ public class MainPageTests
 		Game.Play ("tap IsSound_OnOff", "tap IsClickOnSetting", "wait 0.6", "tap IsSound_OnOff", "tap IsBackMusic_OnOff", "tap IsSound_OnOff", "tap IsBackMusic_OnOff");
 		Assert.Equal (0, PlayerPrefs.GetInt ("MusicONOFF"));
 		Assert.True (MainPageButtonClick.isMusicOnOff);
-		Assert.False (Game.Find ("MainPage").GetComponent<AudioSource> ().mute);
+		Assert.False (Host.Find ("MainPage").GetComponent<AudioSource> ().mute);
 	}
 
 	[Theory]
@@ -98,11 +98,11 @@ public class MainPageTests
 	public void FacebookConnectSwapsTheButtonsAndDisconnectSwapsThemBack ()
 	{
 		Assert.Single (Game.Lines (Game.Play ("wait 0.1", "tap FBconnect", "wait 0.1"), "[FB] LogIn"));
-		Assert.False (Game.Find ("FbConnect").GetComponent<UISprite> ().enabled);
-		Assert.True (Game.Find ("FbDisconnect").GetComponent<BoxCollider> ().enabled);
+		Assert.False (Host.Find ("FbConnect").GetComponent<UISprite> ().enabled);
+		Assert.True (Host.Find ("FbDisconnect").GetComponent<BoxCollider> ().enabled);
 		Game.Then ("tap FBDisconnect", "wait 0.1");
-		Assert.True (Game.Find ("FbConnect").GetComponent<BoxCollider> ().enabled);
-		Assert.False (Game.Find ("FbDisconnect").GetComponent<UISprite> ().enabled);
+		Assert.True (Host.Find ("FbConnect").GetComponent<BoxCollider> ().enabled);
+		Assert.False (Host.Find ("FbDisconnect").GetComponent<UISprite> ().enabled);
 	}
 
 	[Fact]
@@ -121,7 +121,7 @@ public class MainPageTests
 		Assert.NotEmpty (Game.Lines (Game.Play ("wait 0.1"), "[Appodeal] show BANNER_BOTTOM"));
 		Game.Then ("tap IsClickOnPlay", "wait 0.1");
 		Assert.True (AppodealAdController._instance);
-		Assert.NotNull (Game.Find ("AppodealAdController"));
+		Assert.NotNull (Host.Find ("AppodealAdController"));
 	}
 
 	[Fact]

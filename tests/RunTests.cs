@@ -6,7 +6,7 @@ public class RunTests
 {
 	static string Run (params string [] commands) => Game.Play (Game.Running.Concat (commands).ToArray ());
 
-	static Transform Player => Game.Find ("Player").transform;
+	static Transform Player => Host.Find ("Player").transform;
 
 	/// <summary>Boots with the saved values set, as a player who has been here before.</summary>
 	static string RunWith (string [] prefs, params string [] commands)
@@ -51,7 +51,7 @@ public class RunTests
 		Assert.InRange (Player.eulerAngles.y, 44f, 56f);
 		Game.Then ("exit CurvedPath", "wait 0.1");
 		Assert.Equal (0, Player.eulerAngles.y);
-		Assert.Equal (Player.position.x, Game.Find ("Player").GetComponent<playermove> ().position.x);
+		Assert.Equal (Player.position.x, Host.Find ("Player").GetComponent<playermove> ().position.x);
 	}
 
 	[Fact]
@@ -59,7 +59,7 @@ public class RunTests
 	{
 		string printed = RunWith (new [] { "UPBox", "DownBox" }, "swipe up");
 		Assert.Contains (Game.Anim, new [] { 5, 6 });
-		Assert.Equal ("0,3.2,0.7", Game.Find ("Player").GetComponent<Rigidbody> ().velocity.ToString ());
+		Assert.Equal ("0,3.2,0.7", Host.Find ("Player").GetComponent<Rigidbody> ().velocity.ToString ());
 		Assert.Single (Game.Lines (printed, "[AudioSource] Play Jump"));
 		Game.Then ("hit Plane", "swipe down");
 		Assert.Equal (12, Game.Anim);
@@ -99,12 +99,12 @@ public class RunTests
 	{
 		Run (reach);
 		Assert.Equal (0, Time.timeScale);
-		Assert.True (Game.Find (prompt).GetComponent<UISprite> ().enabled);
+		Assert.True (Host.Find (prompt).GetComponent<UISprite> ().enabled);
 		Game.Then (tap, "wait 0.1");
 		Assert.Equal (1, Time.timeScale);
 		Assert.Equal (1, PlayerPrefs.GetInt (saved));
-		Assert.Null (Game.Find (trigger));
-		Assert.Null (Game.Find (prompt));
+		Assert.Null (Host.Find (trigger));
+		Assert.Null (Host.Find (prompt));
 		Game.Then (reach);
 		Assert.Equal (1, Time.timeScale);
 	}
@@ -114,7 +114,7 @@ public class RunTests
 	{
 		Run ("enter TrigerLeft", "wait 0.1");
 		Assert.Equal (1, Time.timeScale);
-		Assert.False (Game.Find ("LeftHelp").GetComponent<UISprite> ().enabled);
+		Assert.False (Host.Find ("LeftHelp").GetComponent<UISprite> ().enabled);
 	}
 
 	[Fact]
@@ -122,7 +122,7 @@ public class RunTests
 	{
 		Run ("hit Ramp");
 		Assert.True (ForceApplyhere.IsForceJump);
-		Assert.Equal ("0,0.83,0.5", Game.Find ("Player").GetComponent<Rigidbody> ().velocity.ToString ());
+		Assert.Equal ("0,0.83,0.5", Host.Find ("Player").GetComponent<Rigidbody> ().velocity.ToString ());
 		Assert.Single (Game.Lines (Game.Then ("enter JumpDown"), "[AudioSource] Play Flying"));
 		Assert.Equal (10, Game.Anim);
 		Assert.Equal (-1f, Physics.gravity.y);
@@ -151,7 +151,7 @@ public class RunTests
 	{
 		string printed = RunWith (new [] { "MusicONOFF", "UPBox" }, "swipe up", "enter JumpDown");
 		Assert.Empty (Game.Lines (printed, "[AudioSource]"));
-		Assert.True (Game.Find ("Music").GetComponent<AudioSource> ().mute);
+		Assert.True (Host.Find ("Music").GetComponent<AudioSource> ().mute);
 	}
 
 	[Fact]
