@@ -26,6 +26,7 @@ public class AppodealAdController : MonoBehaviour, IRewardedVideoAdListener, IBa
         if(_instance)
         {
             DestroyImmediate(gameObject);
+            return;
         }
         else
         {

@@ -99,8 +99,10 @@ public class DialogTests
 		Fail ("tap IsClick_LF_OnHomeClick", "wait 1");
 		Assert.Equal ("0,0,0", Game.Scale ("LevelDilogBox"));
 		Assert.Equal ("GamePlay", Engine.scene);
-		Game.Then ("wait 0.5");
+		string printed = Game.Then ("wait 0.5");
 		Assert.Equal ("MainPage", Engine.scene);
+		// The main page's second ad controller is dropped before it can set the ads up again.
+		Assert.Empty (Game.Lines (printed, "[Appodeal] initialize"));
 	}
 
 	[Fact]
