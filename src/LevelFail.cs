@@ -56,6 +56,7 @@ public class LevelFail : MonoBehaviour
 				}
 				// Closing is driven by this flag; the buttons and the auto-retry counter set it.
 				if (LevelDilogBoxUp) {
+						LevelDilogBoxUp = false;
 						StartCoroutine (LevelFailDilogBoxUp ());
 				}
 				if (AUtoRetyGame) {
