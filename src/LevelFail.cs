@@ -49,7 +49,7 @@ public class LevelFail : MonoBehaviour
 						PlayerPrefs.SetFloat ("Scoresave", Mathf.Round (Controller.ScoreCount));
 						if (PlayerPrefs.GetFloat ("HighScore") < Mathf.Round (Controller.ScoreCount)) {
 								PlayerPrefs.SetFloat ("HighScore", Mathf.Round (Controller.ScoreCount));
-								_GoogleService.SubmitScore ((int)Mathf.CeilToInt (PlayerPrefs.GetFloat ("HighScore")), "YOUR_LEADERBOARD_ID");
+								_GoogleService.SubmitScore (Mathf.CeilToInt (PlayerPrefs.GetFloat ("HighScore")), "YOUR_LEADERBOARD_ID");
 						}
 						HighScore.text = " " + ((int)PlayerPrefs.GetFloat ("HighScore")).ToString ();
 						StartCoroutine (LevelFailDilogBox ());
