@@ -164,10 +164,10 @@ public class playermove : MonoBehaviour
 														}
 														// Returns 1 or 2, which picks between two jump
 														// animations.
-														int cluethreeTemp = UnityEngine.Random.Range (1, 3);
-														if (cluethreeTemp == 1) {
+														int jumpAnimation = UnityEngine.Random.Range (1, 3);
+														if (jumpAnimation == 1) {
 																PlayerActivity.PlayerAnimation.SetInteger ("LadyGaga", 5);
-														} else if (cluethreeTemp == 2) {
+														} else if (jumpAnimation == 2) {
 																PlayerActivity.PlayerAnimation.SetInteger ("LadyGaga", 6);
 														}
 														if (!curvedpaths.IsCurvedPathEnter) {
